@@ -23,11 +23,11 @@ public class PipiSpaw : MonoBehaviour
         }
         else
         {
-            spawnPipeee();
+            spawnPipe();
             timer = 0;
         }
     }
-    void spawnPipeee()
+    void spawnPipe()
     {
         // Pipes land anywhere within 10 units above or below the spawner's own height.
         float lowpoint = transform.position.y - highoffset;
