@@ -22,7 +22,7 @@ pipe.AddComponent<pipemid>();
 
 var spawner = new GameObject();
 spawner.transform.position = new Vector3(20, 5, 0);
-spawner.AddComponent<PipiSpaw>().Pipe = pipe;
+spawner.AddComponent<PipeSpawner>().Pipe = pipe;
 
 Engine.scene.AddRange([logic.gameObject, bird, spawner]);
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class PipiSpaw : MonoBehaviour
+public class PipeSpawner : MonoBehaviour
 {
     public float spawn = 2;
     private float highoffset = 10;
