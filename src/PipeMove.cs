@@ -3,7 +3,7 @@ using UnityEngine;
 public class PipeMove : MonoBehaviour
 {
     public float speed;
-    private float dead = -35;
+    private float deadZone = -35;
     // Start is called before the first frame update
     void Start()
     {
@@ -15,7 +15,7 @@ public class PipeMove : MonoBehaviour
     {
         transform.position += Vector3.left*speed * Time.deltaTime;
         // Pipes past x = -35 are destroyed so off-screen pipes do not pile up.
-        if (transform.position.x < dead)
+        if (transform.position.x < deadZone)
         {
             Destroy(gameObject);
         }
